@@ -95,7 +95,7 @@ namespace IFMS.Handy.BL
                         {
                             if (listSONo.Count > 0)
                             {
-                                bResult = true;
+                                //Unit is on the SO line: keep it, and keep an earlier failure.
                             }
                             else
                             {

@@ -196,6 +196,12 @@ namespace IFMS.Handy.Tests
             Assert.Equal("MSG_COM_034", Assert.Single(messages));
             Assert.Equal(new[] { "20001|SO1|C01|PCS|3", "10001|PO1|BP02||4" },
                 Query("SELECT TransactionSubCode, OrderNo, CompanyCode, Unit, Quantity FROM BarCodeData ORDER BY ID"));
+
+            // The customer look-up fails while the unit look-up still finds the sales order line: nothing is stored.
+            Query("DROP TABLE TransSalesOrder");
+            Assert.Equal(-1, new SubmitDataBl().SubmitData(scans.GetRange(0, 1), out var failed));
+            Assert.Equal("MSG_COM_035", Assert.Single(failed));
+            Assert.Equal(2, Query("SELECT ID FROM BarCodeData").Count);
         }
 
         [Fact]
