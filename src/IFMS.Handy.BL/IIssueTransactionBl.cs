@@ -23,6 +23,6 @@ namespace IFMS.Handy.BL
         int GetPONo_Outsource(out List<PONo_OutsourceViewModel> listPONo_Outsource);
         int GetItem_TransactionNo(Item_TransactionNoSearchModel model, out List<Item_TransactionNoViewModel> listItem_TransactionNo);
         int GetItemComponentFromBOM(GetItemComponentFromBOMModel model, out List<GetItemComponentFromBOMModel> listGetItemComponentFromBOM);
-        int GetNeedQtyComponentFromBOM(GetItemComponentFromBOMModel model, out List<GetItemComponentFromBOMModel> GetNeedQtyComponentFromBOM);
+        int GetNeedQtyComponentFromBOM(GetItemComponentFromBOMModel model, out List<GetItemComponentFromBOMModel> listNeedQtyComponent);
     }
 }
